@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Xml;
+using BODMain;
 
+namespace BODHelper {
 public class BODHelper
 {
 	#region Declarations
@@ -3119,4 +3121,5 @@ public class BODHelper
 		return result;
 	}
 	#endregion
+}
 }

@@ -11,8 +11,8 @@ public static class Filter
 {
     public class FilterInfo
     {
-        private BODHelper.BODType m_BODType;
-        public BODHelper.BODType BODType
+        private BODHelper.BODHelper.BODType m_BODType;
+        public BODHelper.BODHelper.BODType BODType
         {
             get { return m_BODType; }
             set { m_BODType = value; }
@@ -99,7 +99,7 @@ public static class Filter
         string myFilterDir = Tools.StartupPath() + "My Filter.xml";
 
         //defaults
-        BODHelper.BODType BODType = BODHelper.BODType.Unassigned;
+        BODHelper.BODHelper.BODType BODType = BODHelper.BODHelper.BODType.Unassigned;
         string size = "";
         string count = "";
         byte countValue = 0;
@@ -127,7 +127,7 @@ public static class Filter
                 {
                     // Each attribute sits in its own try so that one missing or bad attribute
                     // keeps its default without skipping the rest.
-                    BODType = (BODHelper.BODType)Enum.Parse(typeof(BODHelper.BODType), node.Attributes["Type"].Value);
+                    BODType = (BODHelper.BODHelper.BODType)Enum.Parse(typeof(BODHelper.BODHelper.BODType), node.Attributes["Type"].Value);
                 }
                 catch{}
                 try { size = node.Attributes["Size"].Value; }
@@ -187,7 +187,7 @@ public static class Filter
         XmlAttribute attrBODType = xmldoc.CreateAttribute("Type");
         // Writes the enum name rather than its number, because LoadFilter reads it back with
         // Enum.Parse.
-        attrBODType.Value = Enum.GetName(typeof(BODHelper.BODType), MyFilter.BODType);
+        attrBODType.Value = Enum.GetName(typeof(BODHelper.BODHelper.BODType), MyFilter.BODType);
         rootNode.Attributes.Append(attrBODType);
 
         XmlAttribute attrSize = xmldoc.CreateAttribute("Size");

@@ -11,7 +11,7 @@ public class Tools
     {
         // Built from the running executable rather than the working directory, so the filter file
         // stays beside the program.
-        string path = Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName);
+        string path = AppDomain.CurrentDomain.BaseDirectory;
         if (!path.EndsWith("\\"))
         {
             // Callers append file names directly, for example "C:\App" becomes "C:\App\My

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using BODHelper;
+using static BODHelper.BODHelper;
 
 namespace UO_Bulk_Order_Deeds
 {

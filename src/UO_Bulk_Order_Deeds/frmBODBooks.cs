@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 namespace UO_Bulk_Order_Deeds
 {
+    using BODHelper = BODHelper.BODHelper;
     public partial class frmBODBooks : Form
     {
         public frmBODBooks()

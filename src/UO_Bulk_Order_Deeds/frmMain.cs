@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
 using UO_Bulk_Order_Deeds;
-using BODHelper;
+using static BODHelper.BODHelper;
 
 namespace UO_Bulk_Order_Deeds
 {

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 namespace UO_Bulk_Order_Deeds
 {
+    using BODHelper = BODHelper.BODHelper;
     public partial class frmMyBODFilter : Form
     {
         public frmMyBODFilter()

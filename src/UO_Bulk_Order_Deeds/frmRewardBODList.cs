@@ -3,9 +3,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using UOBulkDeeds_FilePacker;
 
 namespace UO_Bulk_Order_Deeds
 {
+    using BODHelper = BODHelper.BODHelper;
     public partial class frmRewardBODList : Form
     {
         /// <summary>
