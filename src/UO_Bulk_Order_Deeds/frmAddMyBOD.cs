@@ -52,13 +52,13 @@ namespace UO_Bulk_Order_Deeds
                 // of each known list. An unmatched blacksmith name is added alone.
                 if (m_BOD.Name == BODHelper.BODHelper.BlacksmithSmallArmorBODs[0].Name)
                 {
-                    cboBOD.DataSource = BODHelper.BODHelper.BlacksmithSmallArmorBODs;
                     cboBOD.DisplayMember = "Name";
+                    cboBOD.DataSource = BODHelper.BODHelper.BlacksmithSmallArmorBODs;
                 }
                 else if (m_BOD.Name == BODHelper.BODHelper.BlacksmithSmallWeaponBODs[0].Name)
                 {
-                    cboBOD.DataSource = BODHelper.BODHelper.BlacksmithSmallWeaponBODs;
                     cboBOD.DisplayMember = "Name";
+                    cboBOD.DataSource = BODHelper.BODHelper.BlacksmithSmallWeaponBODs;
                 }
                 else
                 {
@@ -70,43 +70,43 @@ namespace UO_Bulk_Order_Deeds
             {
                 if (m_BOD.Name == BODHelper.BODHelper.TailorSmallClothBODs[0].Name)
                 {
-                    cboBOD.DataSource = BODHelper.BODHelper.TailorSmallClothBODs;
                     cboBOD.DisplayMember = "Name";
+                    cboBOD.DataSource = BODHelper.BODHelper.TailorSmallClothBODs;
                 }
                 else if (m_BOD.Name == BODHelper.BODHelper.TailorSmallLeatherBODs[0].Name)
                 {
-                    cboBOD.DataSource = BODHelper.BODHelper.TailorSmallLeatherBODs;
                     cboBOD.DisplayMember = "Name";
+                    cboBOD.DataSource = BODHelper.BODHelper.TailorSmallLeatherBODs;
                 }
 
                 // These are separate ifs, each reassigning DataSource. If several first names
                 // matched, the last one would win.
                 if (m_BOD.Name == BODHelper.BODHelper.TailorLarge4PartClothBODs[0].Name)
                 {
-                    cboBOD.DataSource = BODHelper.BODHelper.TailorLarge4PartClothBODs;
                     cboBOD.DisplayMember = "Name";
+                    cboBOD.DataSource = BODHelper.BODHelper.TailorLarge4PartClothBODs;
                 }
                 else if (m_BOD.Name == BODHelper.BODHelper.TailorLarge4PartLeatherBODs[0].Name)
                 {
-                    cboBOD.DataSource = BODHelper.BODHelper.TailorLarge4PartLeatherBODs;
                     cboBOD.DisplayMember = "Name";
+                    cboBOD.DataSource = BODHelper.BODHelper.TailorLarge4PartLeatherBODs;
                 }
 
                 if (m_BOD.Name == BODHelper.BODHelper.TailorLarge5PartClothBODs[0].Name)
                 {
-                    cboBOD.DataSource = BODHelper.BODHelper.TailorLarge5PartClothBODs;
                     cboBOD.DisplayMember = "Name";
+                    cboBOD.DataSource = BODHelper.BODHelper.TailorLarge5PartClothBODs;
                 }
                 else if (m_BOD.Name == BODHelper.BODHelper.TailorLarge5PartLeatherBODs[0].Name)
                 {
-                    cboBOD.DataSource = BODHelper.BODHelper.TailorLarge5PartLeatherBODs;
                     cboBOD.DisplayMember = "Name";
+                    cboBOD.DataSource = BODHelper.BODHelper.TailorLarge5PartLeatherBODs;
                 }
 
                 if (m_BOD.Name == BODHelper.BODHelper.TailorLarge6PartBODs[0].Name)
                 {
-                    cboBOD.DataSource = BODHelper.BODHelper.TailorLarge6PartBODs;
                     cboBOD.DisplayMember = "Name";
+                    cboBOD.DataSource = BODHelper.BODHelper.TailorLarge6PartBODs;
                 }
             }
 
