@@ -20,8 +20,11 @@ public abstract class AppTest
             File.Delete(f);
         ClearLists();
         BODHelper.BODHelper.InitializeLists();
-        Settings.LoadSettings();
+        Settings.OnTop = true;
+        Settings.HighlightShowMeHowToGetIt = false;
         Settings.CheckForNewVersionOnStartup = false;
+        Settings.SacrificeExceptionalSmalls = false;
+        Settings.ShowUnCombinedSBODsInLBODReport = false;
         Filter.LoadFilter();
         Program.BODFileName = Tools.StartupPath() + "My BODs.xml";
         MyBODs.LoadBODBooks(Program.BODFileName);

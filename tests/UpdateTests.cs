@@ -7,58 +7,78 @@ using System.Threading;
 using Xunit;
 using UO_Bulk_Order_Deeds;
 
-public class UpdateTests
+/// <summary>
+/// A loopback listener in the update server's place, reached as the program's proxy. It keeps
+/// connections open between requests, as a web server does.
+/// </summary>
+public class UpdateTests : IDisposable
 {
-    /// <summary>
-    /// Answers one request as the update server would, reached as the program's proxy.
-    /// </summary>
-    private static bool Check(string served, string version, out string newVersion, out string notes)
+    private readonly TcpListener m_Listener = new TcpListener(IPAddress.Loopback, 0);
+    private string m_Served = "";
+
+    public UpdateTests()
     {
-        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        Thread server = new Thread(() =>
+        m_Listener.Start();
+        new Thread(() =>
         {
-            using (TcpClient client = listener.AcceptTcpClient())
-            using (NetworkStream stream = client.GetStream())
+            try
             {
-                StreamReader reader = new StreamReader(stream);
-                while (reader.ReadLine() != "") { }
-                byte[] body = Encoding.ASCII.GetBytes(served);
-                byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
-                stream.Write(head, 0, head.Length);
-                stream.Write(body, 0, body.Length);
+                while (true)
+                {
+                    TcpClient client = m_Listener.AcceptTcpClient();
+                    new Thread(() => Answer(client)) { IsBackground = true }.Start();
+                }
             }
-        });
-        server.Start();
-        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
-        try { return Web.CheckForUpdate(version, out newVersion, out notes); }
-        finally { server.Join(5000); listener.Stop(); }
+            catch (SocketException) { }
+        }) { IsBackground = true }.Start();
+        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)m_Listener.LocalEndpoint).Port);
+    }
+
+    private void Answer(TcpClient client)
+    {
+        NetworkStream stream = client.GetStream();
+        StreamReader reader = new StreamReader(stream);
+        while (reader.ReadLine() != null)
+        {
+            while (reader.ReadLine() != "") { }
+            byte[] body = Encoding.ASCII.GetBytes(m_Served);
+            byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + body.Length + "\r\n\r\n");
+            stream.Write(head, 0, head.Length);
+            stream.Write(body, 0, body.Length);
+        }
+    }
+
+    public void Dispose()
+    {
+        m_Listener.Stop();
     }
 
     [Fact]
-    public void NewerVersionComesWithItsReleaseNotes()
+    public void NewerVersionComesWithItsReleaseNotesAtEveryCheck()
     {
-        Assert.True(Check("3.1\r\nFaster combine\r\nNew books", "2.5", out string version, out string notes));
-        Assert.Equal("3.1", version);
-        Assert.Equal("Faster combine" + Environment.NewLine + "New books", notes);
+        m_Served = "3.1\r\nFaster combine\r\nNew books";
+        for (int i = 0; i < 3; i++)
+        {
+            Assert.True(Web.CheckForUpdate("2.5", out string version, out string notes));
+            Assert.Equal("3.1", version);
+            Assert.Equal("Faster combine" + Environment.NewLine + "New books", notes);
+        }
     }
 
     [Fact]
     public void SameOrOlderVersionIsNoUpdate()
     {
-        Assert.False(Check("2.5\r\nNothing", "2.5", out _, out _));
-        Assert.False(Check("2.4\r\nOlder", "2.5", out _, out string notes));
+        m_Served = "2.5\r\nNothing";
+        Assert.False(Web.CheckForUpdate("2.5", out _, out _));
+        m_Served = "2.4\r\nOlder";
+        Assert.False(Web.CheckForUpdate("2.5", out _, out string notes));
         Assert.Equal("", notes);
     }
 
     [Fact]
     public void NoServerIsNoUpdate()
     {
-        TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
-        closed.Start();
-        int port = ((IPEndPoint)closed.LocalEndpoint).Port;
-        closed.Stop();
-        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+        m_Listener.Stop();
         Assert.False(Web.CheckForUpdate("2.5", out _, out _));
     }
 }

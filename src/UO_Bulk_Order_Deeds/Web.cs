@@ -34,6 +34,8 @@ namespace UO_Bulk_Order_Deeds
                     if (count > 0)
                         strHtml += Encoding.Default.GetString(buffer, 0, count);
                 }
+                // Frees the connection; an open response holds it, and later checks wait for it.
+                resp.Close();
                 // Lines are split on CRLF only, so a file with bare LF line endings arrives as one
                 // line.
                 string[] strLines = strHtml.Split(new string[] { "\r\n" }, StringSplitOptions.None);
