@@ -9,7 +9,7 @@ public class Tools
 {
     public static string StartupPath()
     {
-        // Built from the running executable rather than the working directory, so the filter file
+        // Built from the program's own folder rather than the working directory, so the filter file
         // stays beside the program.
         string path = AppDomain.CurrentDomain.BaseDirectory;
         if (!path.EndsWith("\\"))
