@@ -10,7 +10,7 @@ using static BODHelper.BODHelper;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Starts each test from the program's own start state: data loaded once, no user files.
+/// Starts each test from the program's own start state: data tables loaded, no user files.
 /// </summary>
 public abstract class AppTest
 {

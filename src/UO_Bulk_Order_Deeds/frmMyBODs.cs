@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Net;
 using System.Windows.Forms;
@@ -53,7 +54,10 @@ namespace UO_Bulk_Order_Deeds
                 for (int j = 0; j < BODHelper.MyBODs.BODBooks.Count; j++)
                 {
                     if (BODHelper.MyBODs.BODBooks[j].ID == bod.BODBook)
+                    {
                         strBook = BODHelper.MyBODs.BODBooks[j].Name;
+                        break;
+                    }
                 }
 
                 ListViewItem item = lvwBODs.Items.Add(bod.TotalCount.ToString());
@@ -110,10 +114,10 @@ namespace UO_Bulk_Order_Deeds
 
             // frmHTMLReport handles the Export link and strips it from the exported file.
             string strHTML = "<html><body><a href=\"Export\">Export</a><br /><br />";
-            strHTML += GetReportTable("Large BODs filled from your small BODs", BODHelper.LBODsCombined.ToArray());
-            strHTML += GetReportTable("Large BODs built from your small BODs", BODHelper.LBODsCombinedEx.ToArray());
+            strHTML += GetReportTable("Large BODs filled from your small BODs", BODHelper.LBODsCombined);
+            strHTML += GetReportTable("Large BODs built from your small BODs", BODHelper.LBODsCombinedEx);
             if (Settings.ShowUnCombinedSBODsInLBODReport)
-                strHTML += GetReportTable("Small BODs left over", BODHelper.SBODsCombined.ToArray());
+                strHTML += GetReportTable("Small BODs left over", BODHelper.SBODsCombined);
             strHTML += "</body></html>";
 
             frmHTMLReport dlg = new frmHTMLReport();
@@ -123,7 +127,7 @@ namespace UO_Bulk_Order_Deeds
             dlg.Show(this);
         }
 
-        private string GetReportTable(string strTitle, BODHelper.BOD[] bods)
+        private string GetReportTable(string strTitle, IEnumerable<BODHelper.BOD> bods)
         {
             string strHTML = "<h3>" + strTitle + "</h3><table border=\"1\"><tr><th>Count</th><th>Quality</th><th>Material</th><th>Name</th><th>Combined</th><th>Rewards</th></tr>";
             foreach (BODHelper.BOD bod in bods)
