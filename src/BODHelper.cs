@@ -1729,10 +1729,9 @@ public class BODHelper
 					{
 						result = false;
 					}
-					// Quality must match unless SacrificeExceptionalSmalls is set; quality is
-					// never checked the other way round, so with the setting on either quality is
-					// accepted.
-					if (!Settings.SacrificeExceptionalSmalls && objSBOD.Exceptional != objLBOD.Exceptional)
+					// Quality must match, except that SacrificeExceptionalSmalls lets an exceptional
+					// small fill a normal large; a normal small never fills an exceptional large.
+					if (objSBOD.Exceptional != objLBOD.Exceptional && !(Settings.SacrificeExceptionalSmalls && objSBOD.Exceptional))
 					{
 						result = false;
 					}

@@ -49,17 +49,17 @@ public static class Settings
     node = xmlDoc.SelectSingleNode("Settings/SacrificeExceptionalSmalls");
     if (node != null)
     {
-     // On bad text this falls back to true, though the field's initial value is false.
+     // On bad text this falls back to the field's initial value of false.
      if (!Boolean.TryParse(node.InnerText, out SacrificeExceptionalSmalls))
-      SacrificeExceptionalSmalls = true;
+      SacrificeExceptionalSmalls = false;
     }
 
     node = xmlDoc.SelectSingleNode("Settings/ShowUnCombinedSBODsInLBODReport");
     if (node != null)
     {
-     // On bad text this falls back to true, though the field's initial value is false.
+     // On bad text this falls back to the field's initial value of false.
      if (!Boolean.TryParse(node.InnerText, out ShowUnCombinedSBODsInLBODReport))
-      ShowUnCombinedSBODsInLBODReport = true;
+      ShowUnCombinedSBODsInLBODReport = false;
     }
    }
    catch {}

@@ -131,7 +131,7 @@ public class MyBODsTests : AppTest
     }
 
     [Fact]
-    public void CombineTakesExceptionalSmallsForNormalLargesOnlyWhenSacrificed()
+    public void CombineTakesExceptionalSmallsForNormalLargesOnlyWhenSacrificedAndNeverTheReverse()
     {
         LBOD large = AddLarge("Large Chainmail", "Iron", 10, false);
         AddSmall("Chainmail Coif", "Iron", 10, true, 10);
@@ -142,6 +142,9 @@ public class MyBODsTests : AppTest
         MyBODs.CombineAllBODs();
         Assert.Equal(new[] { "Chainmail Coif" }, LBODsCombined.Single().CombinedSBODs);
         Assert.Empty(large.CombinedSBODs);
+        // Sacrificing goes one way only: a normal small never fills an exceptional large.
+        LBOD exceptional = AddLarge("Large Chainmail", "Iron", 10, true);
+        Assert.False(MyBODs.SBODCanFillLBOD(AddSmall("Chainmail Tunic", "Iron", 10, false, 10), exceptional, false));
     }
 
     [Fact]

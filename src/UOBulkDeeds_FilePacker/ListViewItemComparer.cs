@@ -73,9 +73,9 @@ namespace UOBulkDeeds_FilePacker
                     }
                 }
             }
-            catch { }
+            catch { intReturn = 0; }
 
-            // If a cast or column index throws, the catch leaves this at its initial -1.
+            // If a cast or column index throws, the catch sets this to 0, the same in either order.
             return intReturn;
         }
     }

@@ -16,12 +16,13 @@ namespace UO_Bulk_Order_Deeds
             bool IsValid = false;
             strNewVersion = "";
             strUpdates = "";
+            HttpWebResponse resp = null;
 
             try
             {
                 WebRequest req = WebRequest.Create(@"http://www.updates-host.example/downloads/BODVersion.txt");
 
-                HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
+                resp = (HttpWebResponse)req.GetResponse();
                 Stream sr = resp.GetResponseStream();
                 byte[] buffer = new byte[5 * 1024];
                 int count = -1;
@@ -34,8 +35,6 @@ namespace UO_Bulk_Order_Deeds
                     if (count > 0)
                         strHtml += Encoding.Default.GetString(buffer, 0, count);
                 }
-                // Frees the connection; an open response holds it, and later checks wait for it.
-                resp.Close();
                 // Lines are split on CRLF only, so a file with bare LF line endings arrives as one
                 // line.
                 string[] strLines = strHtml.Split(new string[] { "\r\n" }, StringSplitOptions.None);
@@ -74,6 +73,13 @@ namespace UO_Bulk_Order_Deeds
             }
             catch
             {
+            }
+            finally
+            {
+                // Frees the connection, also when a read throws; an open response holds it, and
+                // later checks wait for it.
+                if (resp != null)
+                    resp.Close();
             }
 
             return IsValid;

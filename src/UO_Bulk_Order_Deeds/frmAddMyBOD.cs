@@ -260,12 +260,12 @@ namespace UO_Bulk_Order_Deeds
             dlg.Dispose();
 
             // The books dialog may have added, renamed or removed books, so the list is rebuilt
-            // and the selection goes back to "[No Book]".
+            // with the same 500-entry limit as on load and the selection goes back to "[No Book]".
             cboBODBook.Items.Clear();
             cboBODBook.Items.Add(new BODBook("", "[No Book]"));
             for (int i = 0; i < MyBODs.BODBooks.Count; i++)
             {
-                if (MyBODs.BODBooks[i].ID != "")
+                if (MyBODs.BODBooks[i].ID != "" && GetBODBookCount(MyBODs.BODBooks[i].ID) + 1 <= 500)
                 {
                     cboBODBook.Items.Add(MyBODs.BODBooks[i]);
                 }
@@ -311,7 +311,7 @@ namespace UO_Bulk_Order_Deeds
                     strPicFile = strPicFile.Replace("-", "_");
 
                     bmpItemImage = (Bitmap)UOItems.ResourceManager.GetObject(strPicFile);
-                    picItem.Image = bmpItemImage;
+                    picItem.Image = bmpItemImage ?? UOItems.NoImage;
                 }
                 catch
                 {
@@ -372,7 +372,7 @@ namespace UO_Bulk_Order_Deeds
                     strPicFile = strPicFile.Replace("-", "_");
 
                     Bitmap bmpItemImage = (Bitmap)UOItems.ResourceManager.GetObject(strPicFile);
-                    picItem.Image = bmpItemImage;
+                    picItem.Image = bmpItemImage ?? UOItems.NoImage;
                 }
                 catch
                 {

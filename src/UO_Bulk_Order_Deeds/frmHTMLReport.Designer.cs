@@ -38,7 +38,7 @@ namespace UO_Bulk_Order_Deeds
             // 
             this.dlgSave.DefaultExt = "html";
             this.dlgSave.FileName = "Report.html";
-            this.dlgSave.Filter = "HTML Files|*.htm";
+            this.dlgSave.Filter = "HTML Files|*.html;*.htm";
             this.dlgSave.Title = "Export Report";
             // 
             // frmHTMLReport

@@ -2221,16 +2221,16 @@ namespace UO_Bulk_Order_Deeds
 
 		private void frmMain_FormClosing( object sender, System.Windows.Forms.FormClosingEventArgs e )
 		{
-			// The My BODs window is shown without an owner, so it is disposed here explicitly when
-			// the main form closes.
+			// The My BODs and reward list windows are shown without an owner, so they are disposed
+			// here explicitly when the main form closes.
 			if ( Program.MyBODs != null )
 			{
 				if ( !Program.MyBODs.IsDisposed )
 					Program.MyBODs.Dispose();
-
-				if ( !m_RewardBODList.IsDisposed )
-					m_RewardBODList.Dispose();
 			}
+
+			if ( !m_RewardBODList.IsDisposed )
+				m_RewardBODList.Dispose();
 		}
 
 		private void btnCheckForUpdates_Click( object sender, System.EventArgs e )
