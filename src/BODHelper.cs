@@ -2655,15 +2655,13 @@ public class BODHelper
 					{
 						if (xmlNode.Attributes["SBODCount"] != null)
 						{
-							strBODSize = xmlNode.Attributes["SBODCount"].Value;
-							int.TryParse(strBODSize, out intSBODCount);
+							int.TryParse(xmlNode.Attributes["SBODCount"].Value, out intSBODCount);
 						}
 					}
 					catch (Exception ex) { Tools.LogError(ex); }
 					try
 					{
-						strBODSize = xmlNode.Attributes["Gold"].Value;
-						int.TryParse(strBODSize, out intGold);
+						int.TryParse(xmlNode.Attributes["Gold"].Value, out intGold);
 					}
 					catch (Exception ex) { Tools.LogError(ex); }
 
@@ -2690,14 +2688,12 @@ public class BODHelper
 					catch (Exception ex) { Tools.LogError(ex); }
 					try
 					{
-						strBODSize = xmlNode.Attributes["SBODCount"].Value;
-						int.TryParse(strBODSize, out intSBODCount);
+						int.TryParse(xmlNode.Attributes["SBODCount"].Value, out intSBODCount);
 					}
 					catch (Exception ex) { Tools.LogError(ex); }
 					try
 					{
-						strBODSize = xmlNode.Attributes["Gold"].Value;
-						int.TryParse(strBODSize, out intGold);
+						int.TryParse(xmlNode.Attributes["Gold"].Value, out intGold);
 					}
 					catch (Exception ex) { Tools.LogError(ex); }
 

@@ -96,7 +96,7 @@ public static class Filter
         // When the file does not exist, this fresh instance with its "[All]" defaults and Enabled
         // false becomes MyFilter.
         FilterInfo myFilter = new FilterInfo();
-        string myFilterDir = Tools.StartupPath() + "My Filter.xml";
+        string myFilterFile = Tools.StartupPath() + "My Filter.xml";
 
         //defaults
         BODHelper.BODHelper.BODType BODType = BODHelper.BODHelper.BODType.Unassigned;
@@ -114,12 +114,12 @@ public static class Filter
         // while a new filter starts disabled.
         bool bEnabled = true;
 
-        if (File.Exists(myFilterDir))
+        if (File.Exists(myFilterFile))
         {
             XmlDocument xmldoc = new XmlDocument();
             try
             {
-                xmldoc.Load(myFilterDir);
+                xmldoc.Load(myFilterFile);
                 // If the root is not "MyFilter", node is null and every attribute read below fails
                 // into its own empty catch, leaving the defaults.
                 XmlNode node = xmldoc.SelectSingleNode("MyFilter");

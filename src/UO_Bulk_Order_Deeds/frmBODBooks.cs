@@ -61,14 +61,14 @@ namespace UO_Bulk_Order_Deeds
                 btnDelete.Enabled = true;
 
                 // count bods
-                int any = 0;
+                int iCount = 0;
                 BODHelper.BODBook selBook = (BODHelper.BODBook)cboBODBook.SelectedItem;
                 for (int i = 0; i < BODHelper.MyBODs.BODs.Count; i++)
                 {
                     if (selBook.ID == BODHelper.MyBODs.BODs[i].BODBook)
-                        any++;
+                        iCount++;
                 }
-                lblBODsInBook.Text = any.ToString();
+                lblBODsInBook.Text = iCount.ToString();
             }
         }
 

@@ -13,7 +13,7 @@ namespace UO_Bulk_Order_Deeds
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            byte parseB;
+            byte bytCount;
             switch (cboType.Text)
             {
                 case "Blacksmith":
@@ -27,10 +27,10 @@ namespace UO_Bulk_Order_Deeds
                     break;
             }
 
-            parseB = 0;
-            byte.TryParse(cboQuantity.Text, out parseB);
+            bytCount = 0;
+            byte.TryParse(cboQuantity.Text, out bytCount);
 
-            Filter.MyFilter.Count = parseB;
+            Filter.MyFilter.Count = bytCount;
             Filter.MyFilter.Size = cboSize.Text;
             Filter.MyFilter.Quality = cboQuality.Text;
             Filter.MyFilter.Material = cboMaterial.Text;
