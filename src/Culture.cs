@@ -14,7 +14,7 @@ public static class Culture
  {
   if (Program.Debug)
   {
-   string s = "Old Culture: " + @Thread.CurrentThread.CurrentCulture.Name + "\r\n";
+   string s = "Old Culture: " + Thread.CurrentThread.CurrentCulture.Name + "\r\n";
    File.AppendAllText("DEBUG.txt", s);
   }
 
@@ -22,7 +22,7 @@ public static class Culture
 
   if (Program.Debug)
   {
-   string s = "New Culture: " + @Thread.CurrentThread.CurrentCulture.Name + "\r\n\r\n";
+   string s = "New Culture: " + Thread.CurrentThread.CurrentCulture.Name + "\r\n\r\n";
    File.AppendAllText("DEBUG.txt", s);
   }
  }

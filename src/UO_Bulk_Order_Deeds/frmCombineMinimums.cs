@@ -242,11 +242,11 @@ namespace UO_Bulk_Order_Deeds
         {
             // Setting Value throws ArgumentOutOfRangeException if a stored minimum lies outside 1
             // to that part count, so saved values must stay in that range.
-            this.nud2Part.Value = (decimal)MinimumCounts.MinimumSBODsToCombine[2];
-            this.nud3Part.Value = (decimal)MinimumCounts.MinimumSBODsToCombine[3];
-            this.nud4Part.Value = (decimal)MinimumCounts.MinimumSBODsToCombine[4];
-            this.nud5Part.Value = (decimal)MinimumCounts.MinimumSBODsToCombine[5];
-            this.nud6Part.Value = (decimal)MinimumCounts.MinimumSBODsToCombine[6];
+            this.nud2Part.Value = MinimumCounts.MinimumSBODsToCombine[2];
+            this.nud3Part.Value = MinimumCounts.MinimumSBODsToCombine[3];
+            this.nud4Part.Value = MinimumCounts.MinimumSBODsToCombine[4];
+            this.nud5Part.Value = MinimumCounts.MinimumSBODsToCombine[5];
+            this.nud6Part.Value = MinimumCounts.MinimumSBODsToCombine[6];
         }
     }
 }

@@ -1265,26 +1265,26 @@ namespace UO_Bulk_Order_Deeds
 			switch ( lstRewards.Count )
 			{
 				case 1:
-					this.picBReward2.Image = (System.Drawing.Image)GetBlacksmithImage( lstRewards[0].Name );
+					this.picBReward2.Image = GetBlacksmithImage( lstRewards[0].Name );
 					this.lblBReward2.Text = lstRewards[0].Name;
 					this.lblBRewardPercent2.Text = lstRewards[0].PercentChance.ToString() + "%";
 					break;
 				case 2:
-					this.picBReward1.Image = (System.Drawing.Image)GetBlacksmithImage( lstRewards[0].Name );
+					this.picBReward1.Image = GetBlacksmithImage( lstRewards[0].Name );
 					this.lblBReward1.Text = lstRewards[0].Name;
 					this.lblBRewardPercent1.Text = lstRewards[0].PercentChance.ToString() + "%";
-					this.picBReward3.Image = (System.Drawing.Image)GetBlacksmithImage( lstRewards[1].Name );
+					this.picBReward3.Image = GetBlacksmithImage( lstRewards[1].Name );
 					this.lblBReward3.Text = lstRewards[1].Name;
 					this.lblBRewardPercent3.Text = lstRewards[1].PercentChance.ToString() + "%";
 					break;
 				case 3:
-					this.picBReward1.Image = (System.Drawing.Image)GetBlacksmithImage( lstRewards[0].Name );
+					this.picBReward1.Image = GetBlacksmithImage( lstRewards[0].Name );
 					this.lblBReward1.Text = lstRewards[0].Name;
 					this.lblBRewardPercent1.Text = lstRewards[0].PercentChance.ToString() + "%";
-					this.picBReward2.Image = (System.Drawing.Image)GetBlacksmithImage( lstRewards[1].Name );
+					this.picBReward2.Image = GetBlacksmithImage( lstRewards[1].Name );
 					this.lblBReward2.Text = lstRewards[1].Name;
 					this.lblBRewardPercent2.Text = lstRewards[1].PercentChance.ToString() + "%";
-					this.picBReward3.Image = (System.Drawing.Image)GetBlacksmithImage( lstRewards[2].Name );
+					this.picBReward3.Image = GetBlacksmithImage( lstRewards[2].Name );
 					this.lblBReward3.Text = lstRewards[2].Name;
 					this.lblBRewardPercent3.Text = lstRewards[2].PercentChance.ToString() + "%";
 					break;
@@ -1560,26 +1560,26 @@ namespace UO_Bulk_Order_Deeds
 			switch ( lstRewards.Count )
 			{
 				case 1:
-					this.picTReward2.Image = (System.Drawing.Image)GetTailorImage( lstRewards[0].Name );
+					this.picTReward2.Image = GetTailorImage( lstRewards[0].Name );
 					this.lblTReward2.Text = lstRewards[0].Name;
 					this.lblTRewardPercent2.Text = lstRewards[0].PercentChance.ToString() + "%";
 					break;
 				case 2:
-					this.picTReward1.Image = (System.Drawing.Image)GetTailorImage( lstRewards[0].Name );
+					this.picTReward1.Image = GetTailorImage( lstRewards[0].Name );
 					this.lblTReward1.Text = lstRewards[0].Name;
 					this.lblTRewardPercent1.Text = lstRewards[0].PercentChance.ToString() + "%";
-					this.picTReward3.Image = (System.Drawing.Image)GetTailorImage( lstRewards[1].Name );
+					this.picTReward3.Image = GetTailorImage( lstRewards[1].Name );
 					this.lblTReward3.Text = lstRewards[1].Name;
 					this.lblTRewardPercent3.Text = lstRewards[1].PercentChance.ToString() + "%";
 					break;
 				case 3:
-					this.picTReward1.Image = (System.Drawing.Image)GetTailorImage( lstRewards[0].Name );
+					this.picTReward1.Image = GetTailorImage( lstRewards[0].Name );
 					this.lblTReward1.Text = lstRewards[0].Name;
 					this.lblTRewardPercent1.Text = lstRewards[0].PercentChance.ToString() + "%";
-					this.picTReward2.Image = (System.Drawing.Image)GetTailorImage( lstRewards[1].Name );
+					this.picTReward2.Image = GetTailorImage( lstRewards[1].Name );
 					this.lblTReward2.Text = lstRewards[1].Name;
 					this.lblTRewardPercent2.Text = lstRewards[1].PercentChance.ToString() + "%";
-					this.picTReward3.Image = (System.Drawing.Image)GetTailorImage( lstRewards[2].Name );
+					this.picTReward3.Image = GetTailorImage( lstRewards[2].Name );
 					this.lblTReward3.Text = lstRewards[2].Name;
 					this.lblTRewardPercent3.Text = lstRewards[2].PercentChance.ToString() + "%";
 					break;
