@@ -53,11 +53,12 @@ public class MyBODsTests : AppTest
         Assert.Equal(BODType.Tailor, Filter.MyFilter.BODType);
         Assert.True(Filter.MyFilter.Enabled);
 
-        // A deed added elsewhere shows once the window comes forward again.
-        AddSmall("Skirt", "Cloth", 10, false, 0);
+        // A deed added elsewhere shows once the window comes forward again, in the clicked column's order.
+        Call(win, "lvwBODs_ColumnClick", null, new ColumnClickEventArgs(3));
+        AddSmall("Bandana", "Cloth", 10, false, 0);
         MyBODs.Updated = true;
         Call(win, "frmMyBODs_Activated");
-        Assert.Equal(2, Rows(win).Length);
+        Assert.Equal(new[] { "Bandana", "Shirt" }, Rows(win).Select(r => r.SubItems[3].Text));
         Assert.False(MyBODs.Updated);
         win.Dispose();
     }

@@ -76,6 +76,7 @@ namespace UO_Bulk_Order_Deeds
                 if (BODHelper.MyBODs.BODIsFilled(bod.ID))
                     item.BackColor = Color.LightGreen;
             }
+            lvwBODs.Sort();
             this.Text = "My BODs (" + lvwBODs.Items.Count + " of " + BODHelper.MyBODs.BODs.Count + ")";
         }
 
